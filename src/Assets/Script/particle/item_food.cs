@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class item_food : MonoBehaviour {
+}

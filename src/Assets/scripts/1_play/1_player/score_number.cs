@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class score_number : MonoBehaviour
+{
+    public Sprite[]                         number;
+}
