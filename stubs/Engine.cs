@@ -56,8 +56,8 @@ namespace UnityEngine
 					script.started = true;
 					Call (script, "Start");
 				}
-			if (Pointer.held != null && Pointer.Touchable (Pointer.held))
-				Send (Pointer.held, "OnMouseDrag");
+			if (Touches.held != null && Touches.Touchable (Touches.held))
+				Send (Touches.held, "OnMouseDrag");
 			foreach (MonoBehaviour script in Scripts ())
 				if (script.started && script.enabled && script.gameObject.activeInHierarchy)
 					Call (script, "Update");
@@ -171,7 +171,7 @@ namespace UnityEngine
 	}
 
 	// The host's side of touches and contacts.
-	public static class Pointer
+	public static class Touches
 	{
 		public static GameObject held;
 
