@@ -61,7 +61,7 @@ static class Program
 				if (script.enabled && script.gameObject.activeInHierarchy)
 					Engine.Call (script, "OnApplicationFocus", w [1] == "on");
 			break;
-		case "show": Show (w [1]); break;
+		case "show": Show (string.Join (" ", w.Skip (1))); break;
 		case "state": State (); break;
 		case "prefs":
 			foreach (var key in PlayerPrefs.All.OrderBy (k => k.Key))

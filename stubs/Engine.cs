@@ -199,8 +199,10 @@ namespace UnityEngine
 
 		public static void Hit (GameObject a, GameObject b)
 		{
-			Engine.Send (a, "OnTriggerEnter2D", b.components.OfType<Collider2D> ().First (c => c.enabled), true);
-			Engine.Send (b, "OnTriggerEnter2D", a.components.OfType<Collider2D> ().First (c => c.enabled), true);
+			Collider2D collider_a = a.components.OfType<Collider2D> ().First (c => c.enabled);
+			Collider2D collider_b = b.components.OfType<Collider2D> ().First (c => c.enabled);
+			Engine.Send (a, "OnTriggerEnter2D", collider_b, true);
+			Engine.Send (b, "OnTriggerEnter2D", collider_a, true);
 		}
 	}
 }
