@@ -400,12 +400,12 @@ public class btn_pause : MonoBehaviour {
 			Game_manager.star_physical = 1f;
 		} 
 		if (Game_manager.player_select_name == "chicken") {
-			Game_manager.player_select_name_num = 8;
+			Game_manager.player_select_name_num = 9;
 			Game_manager.star_speed = 2f;
 			Game_manager.star_physical = 1f;
 		} 
 		if (Game_manager.player_select_name == "fox") {
-			Game_manager.player_select_name_num = 9;
+			Game_manager.player_select_name_num = 8;
 			Game_manager.star_speed = 4f;
 			Game_manager.star_physical = 2f;
 		} 
