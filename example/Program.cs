@@ -112,7 +112,7 @@ static class Program
 		Console.WriteLine (string.Format ("{0} active={1} position={2} rotation={3:0.##} scale={4} sprite={5} color={6} collider={7} scripts={8} count={9}",
 			name, obj.activeInHierarchy, t.position, angle, t.localScale, sprite?.sprite?.name ?? "none", sprite?.color,
 			colliders.Count == 0 ? "none" : colliders.Any (c => c.enabled) ? "on" : "off",
-			string.Join (",", obj.Components.OfType<Behaviour> ().Where (b => !(b is Collider2D)).Select (b => b.GetType ().Name + (b.enabled ? ":on" : ":off"))),
+			string.Join (",", obj.Components.OfType<Behaviour> ().Where (b => !(b is Collider2D)).Select (b => b.GetType ().Name + (b is Animation a ? (a.isPlaying ? ":playing" : ":stopped") : b.enabled ? ":on" : ":off"))),
 			Engine.Objects.Count (o => o.name == name)));
 	}
 

@@ -221,7 +221,6 @@ static class Scenes
 		GameObject get_player = New ("get_player", get_start, 10, -30), get_player_light = New ("get_player_light", get_start, 0, -30);
 		var get_bg = Enumerable.Range (1, 3).Select (i => New ("get_bg_" + i, get_start, -1, -30)).ToArray ();
 		get_start.Add<get_ani> (s => {
-			s.enabled = false;
 			s.helico = helico; s.trap = get_trap; s.get_bg_1 = get_bg [0]; s.get_bg_2 = get_bg [1]; s.get_bg_3 = get_bg [2]; s.particle = particle;
 			s.get_light_1 = get_light_1; s.get_player_obj = get_player; s.get_player_light_rotation = get_player_light;
 		});
