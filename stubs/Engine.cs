@@ -17,15 +17,15 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo> ();
 		static string scene_to_load;
 		static AsyncOperation scene_operation;
+		static int scene_operation_frame;
 
 		// The host's side: what it loads when a scene is asked for, and whether the game asked to quit.
 		public static Action<string> SceneLoader;
 		public static bool quit;
-		public static Action<string> Output = Console.WriteLine;
 
 		public static IEnumerable<GameObject> Objects { get { return objects; } }
 
-		public static void Log (string message) { Output (message); }
+		public static void Log (string message) { Console.WriteLine (message); }
 
 		public static void Later (Action action) { next_frame.Add (action); }
 
@@ -73,7 +73,8 @@ namespace UnityEngine
 				Remove (obj);
 			to_destroy.Clear ();
 			Input.down.Clear ();
-			if (scene_to_load != null && scene_operation.isDone == false && scene_operation_frame++ > 0) {
+			// A scene asked for is loaded at the end of the next frame, in place of the current one.
+			if (scene_to_load != null && scene_operation_frame++ > 0) {
 				foreach (GameObject obj in objects.ToArray ())
 					Remove (obj);
 				coroutines.Clear ();
@@ -84,8 +85,6 @@ namespace UnityEngine
 				SceneLoader (name);
 			}
 		}
-
-		static int scene_operation_frame;
 
 		static void Remove (GameObject obj)
 		{

@@ -64,7 +64,7 @@ namespace GooglePlayGames
 
 namespace GooglePlayGames.BasicApi
 {
-	public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+	public enum DataSource { ReadCacheOrNetwork }
 
 	public enum ConflictResolutionStrategy { UseLongestPlaytime }
 
@@ -80,9 +80,9 @@ namespace GooglePlayGames.BasicApi
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
-	public enum SavedGameRequestStatus { Success, BadInputError }
+	public enum SavedGameRequestStatus { Success }
 
-	public enum SelectUIStatus { SavedGameSelected, UserClosedUI }
+	public enum SelectUIStatus { UserClosedUI }
 
 	public interface ISavedGameMetadata
 	{
@@ -133,10 +133,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
 
 		public void CommitUpdate (ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
 		{
-			if (!(metadata is SavedGame game)) {
-				callback (SavedGameRequestStatus.BadInputError, metadata);
-				return;
-			}
+			var game = (SavedGame)metadata;
 			game.Data = updatedBinaryData;
 			game.TotalTimePlayed = updateForMetadata.played_time ?? game.TotalTimePlayed;
 			game.Description = updateForMetadata.description ?? game.Description;
