@@ -58,7 +58,7 @@ static class Scenes
 					f.SetValue (script, new AudioClip (f.Name));
 				if (f.FieldType == typeof(Sprite[]) && f.GetValue (script) == null) {
 					int n = lengths.TryGetValue (f.Name, out int length) ? length : 10;
-					f.SetValue (script, Enumerable.Range (0, n).Select (i => new Sprite (f.Name + "_" + i)).ToArray ());
+					f.SetValue (script, Placeholder (f.Name, n));
 				}
 			}
 	}
