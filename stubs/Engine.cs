@@ -51,14 +51,15 @@ namespace UnityEngine
 			foreach (Action action in actions)
 				action ();
 
-			foreach (MonoBehaviour script in Scripts ())
+			List<MonoBehaviour> scripts = Scripts ();
+			foreach (MonoBehaviour script in scripts)
 				if (!script.started && script.enabled && script.gameObject.activeInHierarchy) {
 					script.started = true;
 					Call (script, "Start");
 				}
 			if (Touches.held != null && Touches.Touchable (Touches.held))
 				Send (Touches.held, "OnMouseDrag");
-			foreach (MonoBehaviour script in Scripts ())
+			foreach (MonoBehaviour script in scripts)
 				if (script.started && script.enabled && script.gameObject.activeInHierarchy)
 					Call (script, "Update");
 
