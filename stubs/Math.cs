@@ -69,6 +69,7 @@ namespace UnityEngine
 		public static float Lerp (float a, float b, float t) { return a + (b - a) * Math.Clamp (t, 0f, 1f); }
 		public static float Abs (float f) { return Math.Abs (f); }
 		public static int Abs (int i) { return Math.Abs (i); }
+		public static int Max (int a, int b) { return Math.Max (a, b); }
 		public static int RoundToInt (float f) { return (int)Math.Round (f); }
 	}
 

@@ -20,7 +20,7 @@ public class CoinTests
 	public void DrawingTakes1000CoinsAndBringsAnAnimal ()
 	{
 		string output = new Host ().Play ("tap get_btn;show get_pop;tap get_start_btn;state;wait 6;state;prefs;" +
-			"show get_new_dog;show get_new_cat;show get_new_chicken;show get_new_mouse;show get_new_pig;tap btn_get_ok;wait 1;show get_pop;show Main Camera");
+			"show get_new_dog;show get_new_cat;show get_new_chicken;show get_new_mouse;show get_new_pig;show get_trap;tap btn_get_ok;wait 1;show get_pop;show Main Camera");
 
 		Assert.Equal (-2, Host.X (Host.Answer (output, "show get_pop")));
 		Assert.Contains ("coins 500", Host.Answer (output, "state"));
@@ -29,6 +29,7 @@ public class CoinTests
 		Assert.Contains (animal, first_draw);
 		Assert.Contains ("animals 1 ", state);
 		Assert.Contains ("sound: helico_sound\nsound: drap_trap_sound\nsound: get_player_sound", Host.Answer (output, "wait 6"));
+		Assert.Contains ("Animation:stopped", Host.Answer (output, "show get_trap"));
 		Assert.Contains ("GAME_COIN 500\n" + Data (state) + "\nGAME_PLAYER_NUM 1", Host.Answer (output, "prefs"));
 		foreach (string other in first_draw)
 			Assert.Contains (other == animal ? "color=(1, 1, 1, 1)" : "color=(0, 0, 0, 0)", Host.Answer (output, "show get_new_" + other));

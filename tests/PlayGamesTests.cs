@@ -89,7 +89,9 @@ public class PlayGamesTests
 		Assert.Contains ("android: android.content.Intent.putExtra(EXTRA_TEXT, https://play.google.com/store/apps/details?id=com.TALVOTO.Africa)\n" +
 			"android: android.content.Intent.putExtra(EXTRA_SUBJECT, Африка – Побег из зоопарка!)\n", output);
 		Assert.Contains ("android: currentActivity.startActivity(android.content.Intent)", output);
-		byte[] png = File.ReadAllBytes (Path.Combine (output.Substring (output.IndexOf ("> file ") + 7), "mnt/sdcard/Pictures/Screenshots/Africa_Screenshot.png"));
+		string path = Path.Combine (output.Substring (output.IndexOf ("> file ") + 7), "mnt/sdcard/Pictures/Screenshots/Africa_Screenshot.png");
+		Assert.Contains ("android: android.net.Uri.parse(file://" + path + ")\n", output);
+		byte[] png = File.ReadAllBytes (path);
 		Assert.Equal (new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, png [0..4]);
 		Assert.Equal (new byte[] { 0, 0, 3, 107, 0, 0, 4, 70 }, png [16..24]);
 	}

@@ -111,14 +111,6 @@ public class cloudsave_script : MonoBehaviour {
 			
 			Action<SavedGameRequestStatus, byte[]> readBinaryCallback = (SavedGameRequestStatus status, byte[] data) => {};
 			
-			Action<SavedGameRequestStatus, ISavedGameMetadata> saveFile = (SavedGameRequestStatus status, ISavedGameMetadata game) => {
-				if (status == SavedGameRequestStatus.Success) {
-					currentGame = game;
-					
-					PlayGamesPlatform.Instance.SavedGame.ReadBinaryData (game, readBinaryCallback);
-				}
-			};
-			
 			SaveData save_data = new SaveData ();
 			
 			save_data.save_coin	    			= Game_manager.game_coin;
@@ -130,8 +122,15 @@ public class cloudsave_script : MonoBehaviour {
 			
 			byte[] newData = SaveData.ToBytes(save_data);
 
+			Action<SavedGameRequestStatus, ISavedGameMetadata> saveFile = (SavedGameRequestStatus status, ISavedGameMetadata game) => {
+				if (status == SavedGameRequestStatus.Success) {
+					currentGame = game;
+					
+					PlayGamesPlatform.Instance.SavedGame.ReadBinaryData (game, readBinaryCallback);
+					WriteSaveGame (currentGame, newData, whatever);
+				}
+			};
 			ReadSaveGame ("Africa", saveFile);
-			WriteSaveGame (currentGame, newData, whatever);
 		} 
 	}
 	

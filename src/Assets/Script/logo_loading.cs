@@ -59,7 +59,7 @@ public class logo_loading : MonoBehaviour {
 				loading_fake++;
 				loading_int = Mathf.RoundToInt (loading_fake * 0.1f);
 			} else {
-				loading_int = loading_int + loading_true;
+				loading_int = Mathf.Max (loading_int, loading_true);
 			}
 			print (loading_int);
 			loading_bar_SpriteRenderer.sprite = loading_bar__loading_bar.loading_bar_img [loading_int];

@@ -63,7 +63,8 @@ public class get_ani : MonoBehaviour
 
         if (ani_on_off == true)
         {
-            trap_Animation.Play();
+            if (ani_time < 4.5f)
+                trap_Animation.Play();
 
             ani_time += Time.deltaTime;
             
