@@ -98,7 +98,7 @@ public class cloudsave_script : MonoBehaviour {
 	void WriteSaveGame(ISavedGameMetadata game, byte[] savedData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback) {
 	  if (userSignedIn) {
 			SavedGameMetadataUpdate updatedMetadata = new SavedGameMetadataUpdate.Builder()
-				.WithUpdatedPlayedTime (TimeSpan.FromMinutes (game.TotalTimePlayed.Minutes + 1)).WithUpdatedDescription ("Saved at: " + DateTime.Now).Build ();
+				.WithUpdatedPlayedTime (TimeSpan.FromMinutes (game.TotalTimePlayed.TotalMinutes + 1)).WithUpdatedDescription ("Saved at: " + DateTime.Now).Build ();
 			((ISavedGameClient)PlayGamesPlatform.Instance.SavedGame).CommitUpdate (game, updatedMetadata, savedData, callback);
 		}
 	}
