@@ -8,11 +8,11 @@ public class trap_land_script : MonoBehaviour
     int                         ani_play;
     BoxCollider2D               trap_land_BoxCollider2D;
     SpriteRenderer              trap_land_SpriteRenderer;
-    trap_land_script            GetComponent_trap_land_script;
+    trap_land_script            this_trap_land_script;
 
     void Start ()
     {
-        GetComponent_trap_land_script = this.GetComponent<trap_land_script>();
+        this_trap_land_script = this.GetComponent<trap_land_script>();
         ani_play = 1;
         trap_land_BoxCollider2D = this.GetComponent<BoxCollider2D>();
         trap_land_SpriteRenderer = this.GetComponent<SpriteRenderer>();
@@ -25,7 +25,7 @@ public class trap_land_script : MonoBehaviour
             ani_img = 0;
         }
 
-        GetComponent_trap_land_script.enabled = false;
+        this_trap_land_script.enabled = false;
     }
     void Update()
     {   

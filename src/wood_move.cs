@@ -7,11 +7,11 @@ public class wood_move : MonoBehaviour
     int ani_count;
     float ran_final;
     public GameObject player_obj;
-    wood_move GetComponent_wood_move;
+    wood_move this_wood_move;
 	void Start ()
     {
-        GetComponent_wood_move = this.GetComponent<wood_move>();
-        GetComponent_wood_move.enabled = false;
+        this_wood_move = this.GetComponent<wood_move>();
+        this_wood_move.enabled = false;
         ran = Random.Range(1, 4);
         if (ran == 1)
         {
@@ -59,7 +59,7 @@ public class wood_move : MonoBehaviour
         # region CLOSE_CHK
         if (col.gameObject.name == "mom")
         {
-            GetComponent_wood_move.enabled = false;
+            this_wood_move.enabled = false;
         }
         #endregion
     }

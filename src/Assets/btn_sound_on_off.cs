@@ -9,7 +9,7 @@ public class btn_sound_on_off : MonoBehaviour {
 	public GameObject pause_ui_obj;
 
 	private SpriteRenderer sound_1__SpriteRenderer;
-	private btn_sound_on_off soind_1__btn_sound_on_off;
+	private btn_sound_on_off sound_1__btn_sound_on_off;
 	private SpriteRenderer music_1__SpriteRenderer;
 	private btn_sound_on_off music_1__btn_sound_on_off;
 
@@ -23,7 +23,7 @@ public class btn_sound_on_off : MonoBehaviour {
 		Game_manager.music_on_off = PlayerPrefs.GetInt ("MUSIC_ON_OFF");
 
 		sound_1__SpriteRenderer = GameObject.Find ("sound_1").GetComponent<SpriteRenderer>();
-		soind_1__btn_sound_on_off = GameObject.Find("sound_1").GetComponent<btn_sound_on_off>();
+		sound_1__btn_sound_on_off = GameObject.Find("sound_1").GetComponent<btn_sound_on_off>();
 		music_1__SpriteRenderer = GameObject.Find ("music_1").GetComponent<SpriteRenderer>();
 		music_1__btn_sound_on_off = GameObject.Find("music_1").GetComponent<btn_sound_on_off>();
 
@@ -32,11 +32,11 @@ public class btn_sound_on_off : MonoBehaviour {
 
 		if(Game_manager.sound_on_off == 0)
 		{
-			sound_1__SpriteRenderer.sprite = soind_1__btn_sound_on_off.btn_img[0];
+			sound_1__SpriteRenderer.sprite = sound_1__btn_sound_on_off.btn_img[0];
 		}
 		if(Game_manager.sound_on_off == 1)
 		{
-			sound_1__SpriteRenderer.sprite = soind_1__btn_sound_on_off.btn_img[1];
+			sound_1__SpriteRenderer.sprite = sound_1__btn_sound_on_off.btn_img[1];
 		}
 		if(Game_manager.music_on_off == 0)
 		{

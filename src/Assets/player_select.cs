@@ -25,20 +25,20 @@ public class player_select : MonoBehaviour
 
     public static int ani_play; //현재 프레임information
 
-    private SpriteRenderer thie_SpriteRenderer;
+    private SpriteRenderer this_SpriteRenderer;
 
     void Start()
     {
         ani_play = 0;
 
-        thie_SpriteRenderer = GetComponent<SpriteRenderer>();
+        this_SpriteRenderer = GetComponent<SpriteRenderer>();
     }
 
     void Update()
     {
         if (Game_manager.player_select_name == "rabbit")
         {
-            thie_SpriteRenderer.sprite = rabbit_img[ani_play];
+            this_SpriteRenderer.sprite = rabbit_img[ani_play];
             ani_play++;
             if (ani_play >= rabbit_img.Length)
             {
@@ -47,7 +47,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "cow")
         {
-            thie_SpriteRenderer.sprite = cow_img[ani_play];
+            this_SpriteRenderer.sprite = cow_img[ani_play];
             ani_play++;
             if (ani_play >= cow_img.Length)
             {
@@ -56,7 +56,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "pig")
         {
-            thie_SpriteRenderer.sprite = pig_img[ani_play];
+            this_SpriteRenderer.sprite = pig_img[ani_play];
             ani_play++;
             if (ani_play >= pig_img.Length)
             {
@@ -65,7 +65,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "tiger")
         {
-            thie_SpriteRenderer.sprite = tiger_img[ani_play];
+            this_SpriteRenderer.sprite = tiger_img[ani_play];
             ani_play++;
             if (ani_play >= tiger_img.Length)
             {
@@ -74,7 +74,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "lion")
         {
-            thie_SpriteRenderer.sprite = lion_img[ani_play];
+            this_SpriteRenderer.sprite = lion_img[ani_play];
             ani_play++;
             if (ani_play >= lion_img.Length)
             {
@@ -83,7 +83,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "fox")
         {
-            thie_SpriteRenderer.sprite = fox_img[ani_play];
+            this_SpriteRenderer.sprite = fox_img[ani_play];
             ani_play++;
             if (ani_play >= fox_img.Length)
             {
@@ -92,7 +92,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "chicken")
         {
-            thie_SpriteRenderer.sprite = chicken_img[ani_play];
+            this_SpriteRenderer.sprite = chicken_img[ani_play];
             ani_play++;
             if (ani_play >= chicken_img.Length)
             {
@@ -101,7 +101,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "duck")
         {
-            thie_SpriteRenderer.sprite = duck_img[ani_play];
+            this_SpriteRenderer.sprite = duck_img[ani_play];
             ani_play++;
             if (ani_play >= duck_img.Length)
             {
@@ -110,7 +110,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "bear")
         {
-            thie_SpriteRenderer.sprite = bear_img[ani_play];
+            this_SpriteRenderer.sprite = bear_img[ani_play];
             ani_play++;
             if (ani_play >= bear_img.Length)
             {
@@ -119,7 +119,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "panda")
         {
-            thie_SpriteRenderer.sprite = panda_img[ani_play];
+            this_SpriteRenderer.sprite = panda_img[ani_play];
             ani_play++;
             if (ani_play >= panda_img.Length)
             {
@@ -128,7 +128,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "hippo")
         {
-            thie_SpriteRenderer.sprite = hippo_img[ani_play];
+            this_SpriteRenderer.sprite = hippo_img[ani_play];
             ani_play++;
             if (ani_play >= hippo_img.Length)
             {
@@ -137,7 +137,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "elephant")
         {
-            thie_SpriteRenderer.sprite = elephant_img[ani_play];
+            this_SpriteRenderer.sprite = elephant_img[ani_play];
             ani_play++;
             if (ani_play >= elephant_img.Length)
             {
@@ -146,7 +146,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "dog")
         {
-            thie_SpriteRenderer.sprite = dog_img[ani_play];
+            this_SpriteRenderer.sprite = dog_img[ani_play];
             ani_play++;
             if (ani_play >= dog_img.Length)
             {
@@ -155,7 +155,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "cat")
         {
-            thie_SpriteRenderer.sprite = cat_img[ani_play];
+            this_SpriteRenderer.sprite = cat_img[ani_play];
             ani_play++;
             if (ani_play >= cat_img.Length)
             {
@@ -164,7 +164,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "mouse")
         {
-            thie_SpriteRenderer.sprite = mouse_img[ani_play];
+            this_SpriteRenderer.sprite = mouse_img[ani_play];
             ani_play++;
             if (ani_play >= mouse_img.Length)
             {
@@ -173,7 +173,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "chipmunk")
         {
-            thie_SpriteRenderer.sprite = chipmunk_img[ani_play];
+            this_SpriteRenderer.sprite = chipmunk_img[ani_play];
             ani_play++;
             if (ani_play >= chipmunk_img.Length)
             {
@@ -182,7 +182,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "sheep")
         {
-            thie_SpriteRenderer.sprite = sheep_img[ani_play];
+            this_SpriteRenderer.sprite = sheep_img[ani_play];
             ani_play++;
             if (ani_play >= sheep_img.Length)
             {
@@ -191,7 +191,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "deer")
         {
-            thie_SpriteRenderer.sprite = deer_img[ani_play];
+            this_SpriteRenderer.sprite = deer_img[ani_play];
             ani_play++;
             if (ani_play >= deer_img.Length)
             {
@@ -200,7 +200,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "wildpig")
         {
-            thie_SpriteRenderer.sprite = wildpig_img[ani_play];
+            this_SpriteRenderer.sprite = wildpig_img[ani_play];
             ani_play++;
             if (ani_play >= wildpig_img.Length)
             {
@@ -209,7 +209,7 @@ public class player_select : MonoBehaviour
         }
         if (Game_manager.player_select_name == "men")
         {
-            thie_SpriteRenderer.sprite = men_img[ani_play];
+            this_SpriteRenderer.sprite = men_img[ani_play];
             ani_play++;
             if (ani_play >= men_img.Length)
             {

@@ -123,35 +123,35 @@ public class screen_shot : MonoBehaviour
     }
 
     private bool isProcessing;       
-    private string massage;          // 공유 때 보낼 글
-    private int hhh;
-    private int www;
+    private string message;          // 공유 때 보낼 글
+    private int shot_height;
+    private int shot_width;
 
     public void ButtonShare()
     {
         if (Game_manager.sysLanguage == 1)
         {
-            massage = "Africa – Get out of zoo!";
+            message = "Africa – Get out of zoo!";
         }
         if(Game_manager.sysLanguage == 2)
         {
-            massage = "아프리카 - 동물원을 탈출하라!";
+            message = "아프리카 - 동물원을 탈출하라!";
         }
         if (Game_manager.sysLanguage == 3)
         {
-            massage = "アフリカ - 動物園を脱出せよ!";
+            message = "アフリカ - 動物園を脱出せよ!";
         }
         if (Game_manager.sysLanguage == 4)
         {
-            massage = "非洲 - 逃出出动物园吧!";
+            message = "非洲 - 逃出出动物园吧!";
         }
         if (Game_manager.sysLanguage == 5)
         {
-            massage = "非洲 - 逃出出動物園吧!";
+            message = "非洲 - 逃出出動物園吧!";
         }
         if (Game_manager.sysLanguage == 6)
         {
-            massage = "Африка – Побег из зоопарка!";
+            message = "Африка – Побег из зоопарка!";
         }
         
         if (!isProcessing)
@@ -166,11 +166,11 @@ public class screen_shot : MonoBehaviour
         isProcessing = true;
         yield return new WaitForEndOfFrame();
         
-        hhh = Mathf.RoundToInt(Screen.height * 0.57f);
-        www = Mathf.RoundToInt(Screen.width * 0.81f);
-        Texture2D screenTexture = new Texture2D(www, hhh, TextureFormat.RGB24, true);
+        shot_height = Mathf.RoundToInt(Screen.height * 0.57f);
+        shot_width = Mathf.RoundToInt(Screen.width * 0.81f);
+        Texture2D screenTexture = new Texture2D(shot_width, shot_height, TextureFormat.RGB24, true);
 
-        screenTexture.ReadPixels(new Rect(Screen.width * 0.1f, Screen.height * 0.365f, Screen.width * 0.81f, hhh), 0, 0);
+        screenTexture.ReadPixels(new Rect(Screen.width * 0.1f, Screen.height * 0.365f, Screen.width * 0.81f, shot_height), 0, 0);
         screenTexture.Apply();
         byte[] dataToSave = screenTexture.EncodeToPNG();
 
@@ -187,7 +187,7 @@ public class screen_shot : MonoBehaviour
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
             intentObject.Call<AndroidJavaObject>("setType", "text/plain");
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), ("https://play.google.com/store/apps/details?id=com.TALVOTO.Africa"));
-            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), string.Empty + massage);
+            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), string.Empty + message);
             intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
             AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
