@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-#pragma warning disable 0162
 
 public class btn_get_zookeeper : MonoBehaviour
 {
@@ -42,7 +41,6 @@ public class btn_get_zookeeper : MonoBehaviour
     {
         this.transform.localScale= new Vector3(0.45f,0.45f,0.45f);
     }
-    #pragma warning disable 0219
     void OnMouseUp()
     {
         if (Game_manager.sysLanguage == 1)
@@ -72,7 +70,6 @@ public class btn_get_zookeeper : MonoBehaviour
             StartCoroutine(get_men_start());
         }
     }
-#pragma warning restore 0219
 
     void Update()
     {

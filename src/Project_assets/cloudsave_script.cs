@@ -90,7 +90,7 @@ public class cloudsave_script : MonoBehaviour {
 	
 	void ReadSaveGame(string filename, Action<SavedGameRequestStatus, ISavedGameMetadata> callback) {
 	 	if (userSignedIn) {
-			((ISavedGameClient)PlayGamesPlatform.Instance.SavedGame).OpenWithAutomaticConflictResolution (
+			PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution (
 				filename, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, callback);
 		}
 	}
@@ -99,7 +99,7 @@ public class cloudsave_script : MonoBehaviour {
 	  if (userSignedIn) {
 			SavedGameMetadataUpdate updatedMetadata = new SavedGameMetadataUpdate.Builder()
 				.WithUpdatedPlayedTime (TimeSpan.FromMinutes (game.TotalTimePlayed.TotalMinutes + 1)).WithUpdatedDescription ("Saved at: " + DateTime.Now).Build ();
-			((ISavedGameClient)PlayGamesPlatform.Instance.SavedGame).CommitUpdate (game, updatedMetadata, savedData, callback);
+			PlayGamesPlatform.Instance.SavedGame.CommitUpdate (game, updatedMetadata, savedData, callback);
 		}
 	}
 	
@@ -171,11 +171,11 @@ public class cloudsave_script : MonoBehaviour {
 		bool allowCreateNew = false;
 		bool allowDelete = true;
 
-		((ISavedGameClient) PlayGamesPlatform.Instance.SavedGame).ShowSelectSavedGameUI ("Saved game",
-		                                                                                 maxNumToDisplay,
-		                                                                                 allowCreateNew,
-		                                                                                 allowDelete,
-		                                                                                 OnSavedGameSelected);
+		PlayGamesPlatform.Instance.SavedGame.ShowSelectSavedGameUI ("Saved game",
+		                                                            maxNumToDisplay,
+		                                                            allowCreateNew,
+		                                                            allowDelete,
+		                                                            OnSavedGameSelected);
 	}
 	
 	public void OnSavedGameSelected (SelectUIStatus status, ISavedGameMetadata game) {
