@@ -96,11 +96,11 @@ public class Game_manager : MonoBehaviour
 
 	public static int sysLanguage;
 
-	private item_coin_script getcom_item_coin_script; 
+	private item_coin_script this_item_coin_script; 
 
 	void Start()
 	{
-		getcom_item_coin_script = gameObject.GetComponent<item_coin_script>();
+		this_item_coin_script = gameObject.GetComponent<item_coin_script>();
 
 
 		audio_manager__AudioSource = GameObject.Find ("audio_manager").GetComponent<AudioSource> ();

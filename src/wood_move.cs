@@ -40,11 +40,11 @@ public class wood_move : MonoBehaviour
 
             if (ani_count < Mathf.Abs(ran * 25))
             {
-                this.transform.position = new Vector3(Mathf.Lerp(this.transform.position.x, this.transform.transform.position.x + (ran_final * 0.4f), Time.smoothDeltaTime * (Mathf.Abs(ran * 0.12f))), this.transform.position.y, this.transform.position.z);
+                this.transform.position = new Vector3(Mathf.Lerp(this.transform.position.x, this.transform.position.x + (ran_final * 0.4f), Time.smoothDeltaTime * (Mathf.Abs(ran * 0.12f))), this.transform.position.y, this.transform.position.z);
             }
             if (ani_count > Mathf.Abs(ran * 25) && ani_count < Mathf.Abs(ran * 50))
             {
-                this.transform.position = new Vector3(Mathf.Lerp(this.transform.position.x, this.transform.transform.position.x + (ran_final * -0.4f), Time.smoothDeltaTime * (Mathf.Abs(ran * 0.12f))), this.transform.position.y, this.transform.position.z);
+                this.transform.position = new Vector3(Mathf.Lerp(this.transform.position.x, this.transform.position.x + (ran_final * -0.4f), Time.smoothDeltaTime * (Mathf.Abs(ran * 0.12f))), this.transform.position.y, this.transform.position.z);
             }
 
             if (ani_count > Mathf.Abs(ran * 50))
