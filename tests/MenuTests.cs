@@ -10,7 +10,7 @@ public class MenuTests
 	{
 		string output = new Host ().Prefs (Host.TwoAnimals).Play (PlayLion + "show btn_pause;tap btn_pause;frames 1;state;show pause_ui;show mom;show btn_ctr_game_manager;show zeep;" +
 			"tap resume;frames 2;show resume_3;wait 1;show resume_2;wait 1;show resume_1;wait 1;state;show pause_ui;" +
-			"key escape;frames 1;tap retry;wait 1;state;prefs;focus off;frames 1;tap quit;wait 1;state;show select_player;show select_scroll;show btn_pause");
+			"key escape;frames 1;tap retry;wait 1;state;prefs;focus off;frames 1;tap quit;wait 1;state;show select_player;show select_scroll;show btn_pause;show magnet;show mom");
 
 		Assert.Contains ("sprite=btn_img_1 ", Host.Answer (output, "show btn_pause"));
 		Assert.Contains ("playing False", Host.Answer (output, "state"));
@@ -30,6 +30,7 @@ public class MenuTests
 		Assert.Contains ("position=(0, 0, -9)", Host.Answer (output, "show select_player"));
 		Assert.Contains ("select_scroll:on", Host.Answer (output, "show select_scroll"));
 		Assert.Contains ("sprite=btn_img_0 ", Host.Answer (output, "show btn_pause", 1));
+		Assert.Equal (Host.Y (Host.Answer (output, "show mom", 1)), Host.Y (Host.Answer (output, "show magnet")));
 	}
 
 	[Fact]

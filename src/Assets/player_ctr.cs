@@ -214,7 +214,7 @@ public class player_ctr : MonoBehaviour
             }
             else
             {
-                heart_count += (int)(Time.deltaTime * 100);
+                heart_count += Mathf.Max(1, (int)(Time.deltaTime * 100));
                 Game_manager.hp_num -= (heart_count);
             }
         }
@@ -228,7 +228,7 @@ public class player_ctr : MonoBehaviour
             }
             else
             {
-                heart_count += (int)(Time.deltaTime * 100);
+                heart_count += Mathf.Max(1, (int)(Time.deltaTime * 100));
                 Game_manager.hp_num -= (heart_count);
             }
         }
@@ -287,7 +287,7 @@ public class player_ctr : MonoBehaviour
         cloud_2_obj.transform.position = new Vector3(40, 0, -8);
         cloud_3_obj.transform.position = new Vector3(40, 0, -8);
 
-        magnet_obj.transform.position = new Vector3(transform.position.x, transform.position.z, magnet_obj.transform.position.z);
+        magnet_obj.transform.position = new Vector3(transform.position.x, transform.position.y, magnet_obj.transform.position.z);
 
         Game_manager.restart = false;
     }
