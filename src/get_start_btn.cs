@@ -31,6 +31,8 @@ public class get_start_btn : MonoBehaviour {
 
     bool mouse_in_chk;
 
+    bool get_start_chk;
+
     BoxCollider2D btn_pause__BoxCollider2D;
 
     // Use this for initialization
@@ -74,8 +76,9 @@ public class get_start_btn : MonoBehaviour {
     {
         this.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 
-        if (mouse_in_chk)
+        if (mouse_in_chk && !get_start_chk)
         {
+            get_start_chk = true;
             Game_manager.audio_manager__AudioSource.PlayOneShot(Game_manager.audio_manager_audio_manager.btn_click_sound);
             Game_manager.music_manager__AudioSource.enabled = false;
             Game_manager.game_coin += -1000;
@@ -623,6 +626,8 @@ public class get_start_btn : MonoBehaviour {
         Game_manager.audio_manager__AudioSource.PlayOneShot(Game_manager.audio_manager_audio_manager.get_player_sound);
 
         save_data();
+
+        get_start_chk = false;
 
         if (Game_manager.player_get_num >= 19)
         {

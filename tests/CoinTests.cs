@@ -19,7 +19,7 @@ public class CoinTests
 	[Fact]
 	public void DrawingTakes1000CoinsAndBringsAnAnimal ()
 	{
-		string output = new Host ().Play ("tap get_btn;show get_pop;tap get_start_btn;state;wait 6;state;prefs;" +
+		string output = new Host ().Play ("tap get_btn;show get_pop;tap get_start_btn;tap get_start_btn;state;wait 6;state;prefs;" +
 			"show get_new_dog;show get_new_cat;show get_new_chicken;show get_new_mouse;show get_new_pig;show get_trap;tap btn_get_ok;wait 1;show get_pop;show Main Camera");
 
 		Assert.Equal (-2, Host.X (Host.Answer (output, "show get_pop")));
