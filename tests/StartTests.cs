@@ -65,12 +65,13 @@ public class StartTests
 	public void SelectScreenScrollsAndShowsOwnedAnimals ()
 	{
 		string output = new Host ().Prefs (Host.TwoAnimals).Play (
-			"down lion;move 0 -200;frames 20;show scroll;up;frames 60;show scroll;" +
+			"down random;move 0 -200;frames 20;show scroll;up;frames 60;show scroll;state;" +
 			"tap tiger;frames 30;show select_pop;tap lion;frames 30;show select_pop;show pop_name;show physical_4;show physical_5;show speed_4;" +
 			"key escape;frames 30;show select_pop;tap random;frames 30;show random_pop;state;tap random_x;frames 30;show random_pop");
 
 		Assert.True (Host.Y (Host.Answer (output, "show scroll")) < -1);
 		Assert.InRange (Host.Y (Host.Answer (output, "show scroll", 1)), -0.01, 0);
+		Assert.Contains ("animal  num 0 speed 0 physical 0", Host.Answer (output, "state"));
 		Assert.Equal (-6, Host.X (Host.Answer (output, "show select_pop")));
 		Assert.InRange (Host.X (Host.Answer (output, "show select_pop", 1)), -0.1, 0);
 		Assert.Contains ("sprite=player_img_0 ", Host.Answer (output, "show pop_name"));
@@ -79,7 +80,7 @@ public class StartTests
 		Assert.Contains ("active=True", Host.Answer (output, "show speed_4"));
 		Assert.InRange (Host.X (Host.Answer (output, "show select_pop", 2)), -6, -5.9);
 		Assert.InRange (Host.X (Host.Answer (output, "show random_pop")), 0, 0.1);
-		Assert.Matches ("animal (lion num 0 speed 4 physical 4|dog num 6 speed 1 physical 2)", Host.Answer (output, "state"));
+		Assert.Matches ("animal (lion num 0 speed 4 physical 4|dog num 6 speed 1 physical 2)", Host.Answer (output, "state", 1));
 		Assert.InRange (Host.X (Host.Answer (output, "show random_pop", 1)), 5.9, 6);
 	}
 

@@ -29,121 +29,122 @@ public class player_select_btn : MonoBehaviour {
 		select_scroll.drag_move_y = select_scroll.drag_point_y + Input.mousePosition.y/2;
 	}
     void OnMouseUp() {		
-		if(btn_name == "lion" && Game_manager.lion_get){
+		bool click_chk = (select_scroll.drag_move_y - btn_click_chk) < 5 && (select_scroll.drag_move_y - btn_click_chk) > -5;
+		if(btn_name == "lion" && Game_manager.lion_get && click_chk){
 			Game_manager.player_select_name_num = 0;
 			chk_get = true;
             Game_manager.star_speed = 4;
             Game_manager.star_physical = 4;
         }
-		if(btn_name == "tiger" && Game_manager.tiger_get){
+		if(btn_name == "tiger" && Game_manager.tiger_get && click_chk){
 			Game_manager.player_select_name_num = 1;
 			chk_get = true;
             Game_manager.star_speed = 5;
             Game_manager.star_physical = 3;
         }	
-		if(btn_name == "bear" && Game_manager.bear_get){
+		if(btn_name == "bear" && Game_manager.bear_get && click_chk){
 			Game_manager.player_select_name_num = 2;
 			chk_get = true;
             Game_manager.star_speed = 1;
             Game_manager.star_physical = 5;
         }	
-		if(btn_name == "panda" && Game_manager.panda_get){
+		if(btn_name == "panda" && Game_manager.panda_get && click_chk){
 			Game_manager.player_select_name_num = 3;
 			chk_get = true;
             Game_manager.star_speed = 3;
             Game_manager.star_physical = 4;            
         }	
-		if(btn_name == "hippo" && Game_manager.hippo_get){
+		if(btn_name == "hippo" && Game_manager.hippo_get && click_chk){
 			Game_manager.player_select_name_num = 4;
 			chk_get = true;
             Game_manager.star_speed = 1;
             Game_manager.star_physical = 3;
         }	
-		if(btn_name == "elephant" && Game_manager.elephant_get){
+		if(btn_name == "elephant" && Game_manager.elephant_get && click_chk){
 			Game_manager.player_select_name_num = 5;
 			chk_get = true;
             Game_manager.star_speed = 2;
             Game_manager.star_physical = 5;
         }	
-		if(btn_name == "dog" && Game_manager.dog_get){
+		if(btn_name == "dog" && Game_manager.dog_get && click_chk){
 			Game_manager.player_select_name_num = 6;
 			chk_get = true;
             Game_manager.star_speed = 1;
             Game_manager.star_physical = 2;
         }	
-		if(btn_name == "cat" && Game_manager.cat_get){
+		if(btn_name == "cat" && Game_manager.cat_get && click_chk){
 			Game_manager.player_select_name_num = 7;
 			chk_get = true;
             Game_manager.star_speed = 2;
             Game_manager.star_physical = 1;
         }	
-		if(btn_name == "fox" && Game_manager.fox_get){
+		if(btn_name == "fox" && Game_manager.fox_get && click_chk){
 			Game_manager.player_select_name_num = 8;
 			chk_get = true;
             Game_manager.star_speed = 4;
             Game_manager.star_physical = 2;
         }	
-		if(btn_name == "chicken" && Game_manager.chicken_get){
+		if(btn_name == "chicken" && Game_manager.chicken_get && click_chk){
 			Game_manager.player_select_name_num = 9;
 			chk_get = true;
             Game_manager.star_speed = 2;
             Game_manager.star_physical = 1;
         }	        
-		if(btn_name == "duck" && Game_manager.duck_get){
+		if(btn_name == "duck" && Game_manager.duck_get && click_chk){
 			Game_manager.player_select_name_num = 10;
 			chk_get = true;
             Game_manager.star_speed = 2;
             Game_manager.star_physical = 2;
         }	
-		if(btn_name == "mouse" && Game_manager.mouse_get){
+		if(btn_name == "mouse" && Game_manager.mouse_get && click_chk){
 			Game_manager.player_select_name_num = 11;
 			chk_get = true;
             Game_manager.star_speed = 2;
             Game_manager.star_physical = 1;
         }	
-		if(btn_name == "chipmunk" && Game_manager.chipmunk_get){
+		if(btn_name == "chipmunk" && Game_manager.chipmunk_get && click_chk){
 			Game_manager.player_select_name_num = 12;
 			chk_get = true;
             Game_manager.star_speed = 3;
             Game_manager.star_physical = 1;
         }	
-		if(btn_name == "rabbit" && Game_manager.rabbit_get){
+		if(btn_name == "rabbit" && Game_manager.rabbit_get && click_chk){
 			Game_manager.player_select_name_num = 13;
 			chk_get = true;
             Game_manager.star_speed = 4;
             Game_manager.star_physical = 1;
         }	
-		if(btn_name == "cow" && Game_manager.cow_get){
+		if(btn_name == "cow" && Game_manager.cow_get && click_chk){
 			Game_manager.player_select_name_num = 14;
 			chk_get = true;
             Game_manager.star_speed = 2;
             Game_manager.star_physical = 3;
         }	
-		if(btn_name == "pig" && Game_manager.pig_get){
+		if(btn_name == "pig" && Game_manager.pig_get && click_chk){
 			Game_manager.player_select_name_num = 15;
 			chk_get = true;
             Game_manager.star_speed = 1;
             Game_manager.star_physical = 2;
         }	
-		if(btn_name == "sheep" && Game_manager.sheep_get){
+		if(btn_name == "sheep" && Game_manager.sheep_get && click_chk){
 			Game_manager.player_select_name_num = 16;
 			chk_get = true;
             Game_manager.star_speed = 2;
             Game_manager.star_physical = 2;
         }	
-		if(btn_name == "deer" && Game_manager.deer_get){
+		if(btn_name == "deer" && Game_manager.deer_get && click_chk){
 			Game_manager.player_select_name_num = 17;
 			chk_get = true;
             Game_manager.star_speed = 3;
             Game_manager.star_physical = 3;
         }	
-		if(btn_name == "wildpig" && Game_manager.wildpig_get){
+		if(btn_name == "wildpig" && Game_manager.wildpig_get && click_chk){
 			Game_manager.player_select_name_num = 18;
 			chk_get = true;
             Game_manager.star_speed = 3;
             Game_manager.star_physical = 2;
         }	
-		if(btn_name == "men" && Game_manager.men_get){
+		if(btn_name == "men" && Game_manager.men_get && click_chk){
 			Game_manager.player_select_name_num = 19;
 			chk_get = true;
             Game_manager.star_speed = 5;
@@ -163,7 +164,7 @@ public class player_select_btn : MonoBehaviour {
 
 		}
 
-		if(btn_name == "random" && Game_manager.player_get_num != 0){
+		if(btn_name == "random" && Game_manager.player_get_num != 0 && click_chk){
 			chk_get = true;					
 			player_select_random();			
 			player_random_array.Clear();
