@@ -10,7 +10,7 @@ public class PlayGamesTests
 	public void SignInAchievementsAndLeaderboard ()
 	{
 		string output = new Host ().Prefs (FiveAnimals.Replace ("9111111", "9111112")).Play (
-			"show sign_btn;tap sign_btn;show sign_btn;tap sign_btn;show sign_btn;frames 1;show sign_btn;tap archive_btn;frames 1;tap ranking_btn;frames 1");
+			"show sign_btn;tap sign_btn;show sign_btn;tap load_btn;tap sign_btn;show sign_btn;frames 1;show sign_btn;tap load_btn;tap archive_btn;frames 1;tap ranking_btn;frames 1");
 
 		string start = Host.Answer (output, "wait 4");
 		Assert.Contains ("play games: signed in\nplay games: achievement YOUR_ACHIEVEMENT_ID_PLAYERS_5 100\nplay games: achievement YOUR_ACHIEVEMENT_ID_PLAYERS_3 100\n" +
@@ -22,6 +22,8 @@ public class PlayGamesTests
 		Assert.Contains ("sprite=btn_img_0 ", Host.Answer (output, "show sign_btn", 1));
 		Assert.Contains ("sprite=btn_img_0 ", Host.Answer (output, "show sign_btn", 2));
 		Assert.Contains ("sprite=btn_img_1 ", Host.Answer (output, "show sign_btn", 3));
+		Assert.DoesNotContain ("Failed to read binary data", Host.Answer (output, "tap load_btn"));
+		Assert.Contains ("Failed to read binary data", Host.Answer (output, "tap load_btn", 1));
 		Assert.Contains ("play games: achievements screen", Host.Answer (output, "frames 1", 1));
 		Assert.Contains ("play games: score 25000 to LEADERBOARD_ID\nplay games: leaderboard screen LEADERBOARD_ID", Host.Answer (output, "frames 1", 2));
 	}
@@ -72,7 +74,7 @@ public class PlayGamesTests
 	static string EndScreenshot (string lang)
 	{
 		var host = new Host { Lang = lang }.Prefs ("GAME_PLAYER_NUM 1;GAME_PLAYER_DATA_1 91111111;GAME_PLAYER_DATA_2 91211111;GAME_PLAYER_DATA_3 9111111");
-		string output = host.Play ("tap fox;frames 30;tap pop_play;wait 2;hit zeep mom;wait 2;tap end_screenshot;frames 10;show pic_screen;show player_pic_body;show player_pic_face;show pic_frame_bg;wait 2;show pic_screen");
+		string output = host.Play ("tap fox;frames 30;tap pop_play;wait 2;hit zeep mom;wait 2;tap end_screenshot;tap end_screenshot;frames 10;show pic_screen;show player_pic_body;show player_pic_face;show pic_frame_bg;wait 2;show pic_screen");
 		return output + "\n> file " + host.Device;
 	}
 
@@ -88,7 +90,8 @@ public class PlayGamesTests
 		Assert.Contains ("android: android.content.Intent.setAction(ACTION_SEND)\n", output);
 		Assert.Contains ("android: android.content.Intent.putExtra(EXTRA_TEXT, https://play.google.com/store/apps/details?id=com.TALVOTO.Africa)\n" +
 			"android: android.content.Intent.putExtra(EXTRA_SUBJECT, Африка – Побег из зоопарка!)\n", output);
-		Assert.Contains ("android: currentActivity.startActivity(android.content.Intent)", output);
+		Assert.Contains ("android: android.content.Intent.setType(image/png)\n", output);
+		Assert.Equal (output.IndexOf ("currentActivity.startActivity"), output.LastIndexOf ("currentActivity.startActivity"));
 		string path = Path.Combine (output.Substring (output.IndexOf ("> file ") + 7), "mnt/sdcard/Pictures/Screenshots/Africa_Screenshot.png");
 		Assert.Contains ("android: android.net.Uri.parse(file://" + path + ")\n", output);
 		byte[] png = File.ReadAllBytes (path);

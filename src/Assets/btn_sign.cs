@@ -121,6 +121,7 @@ public class btn_sign : MonoBehaviour {
 					if(success)
 					{
 						google_sign = true;
+						cloudsave_script.userSignedIn = true;
 
 						GetComponent<SpriteRenderer>().sprite = btn_img[1];
 
@@ -129,6 +130,7 @@ public class btn_sign : MonoBehaviour {
 					else
 					{
 						google_sign = false;
+						cloudsave_script.userSignedIn = false;
 
 						GetComponent<SpriteRenderer>().sprite = btn_img[0];
 
@@ -142,6 +144,7 @@ public class btn_sign : MonoBehaviour {
 				
 				((PlayGamesPlatform)Social.Active).SignOut ();
 				google_sign = false;
+				cloudsave_script.userSignedIn = false;
 				GetComponent<SpriteRenderer>().sprite = btn_img[0];
 
 			}

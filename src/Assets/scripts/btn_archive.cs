@@ -14,10 +14,12 @@ public class btn_archive : MonoBehaviour {
 				if(success){
 					Social.ShowAchievementsUI();
 					btn_sign.google_sign = true;
+					cloudsave_script.userSignedIn = true;
 					GameObject.Find("sign_btn").GetComponent<SpriteRenderer>().sprite = GameObject.Find("sign_btn").GetComponent<btn_sign>().btn_img[2];
 				}
 				else{
 					btn_sign.google_sign = false;
+					cloudsave_script.userSignedIn = false;
 					GameObject.Find("sign_btn").GetComponent<SpriteRenderer>().sprite = GameObject.Find("sign_btn").GetComponent<btn_sign>().btn_img[0];
 				}
 			});

@@ -28,10 +28,12 @@ public class btn_ranking : MonoBehaviour {
 				});
 					PlayGamesPlatform.Instance.ShowLeaderboardUI("LEADERBOARD_ID");
 					btn_sign.google_sign = true;
+					cloudsave_script.userSignedIn = true;
 					sign_btn__SpriteRenderer.sprite = sign_btn__btn_sign.btn_img[1];
 				}
 				else{
 					btn_sign.google_sign = false;
+					cloudsave_script.userSignedIn = false;
 					sign_btn__SpriteRenderer.sprite = sign_btn__btn_sign.btn_img[0];
 				}
 			});
