@@ -127,6 +127,11 @@ public class screen_shot : MonoBehaviour
     private int shot_height;
     private int shot_width;
 
+    void OnDisable()
+    {
+        isProcessing = false;
+    }
+
     public void ButtonShare()
     {
         if (Game_manager.sysLanguage == 1)
@@ -162,8 +167,8 @@ public class screen_shot : MonoBehaviour
 
     public IEnumerator ShareScreenshot()
     {     
-        yield return new WaitForSeconds(1f);
         isProcessing = true;
+        yield return new WaitForSeconds(1f);
         yield return new WaitForEndOfFrame();
         
         shot_height = Mathf.RoundToInt(Screen.height * 0.57f);
@@ -173,9 +178,18 @@ public class screen_shot : MonoBehaviour
         screenTexture.ReadPixels(new Rect(Screen.width * 0.1f, Screen.height * 0.365f, Screen.width * 0.81f, shot_height), 0, 0);
         screenTexture.Apply();
         byte[] dataToSave = screenTexture.EncodeToPNG();
+        Destroy(screenTexture);
 
         string destination = Path.Combine("mnt/sdcard/Pictures/Screenshots/", "Africa_Screenshot.png");
-        File.WriteAllBytes(destination, dataToSave);
+        try
+        {
+            File.WriteAllBytes(destination, dataToSave);
+        }
+        catch
+        {
+            isProcessing = false;
+            throw;
+        }
 
         if (!Application.isEditor)
         {
@@ -188,7 +202,7 @@ public class screen_shot : MonoBehaviour
             intentObject.Call<AndroidJavaObject>("setType", "text/plain");
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), ("https://play.google.com/store/apps/details?id=com.TALVOTO.Africa"));
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), string.Empty + message);
-            intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
+            intentObject.Call<AndroidJavaObject>("setType", "image/png");
             AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
             currentActivity.Call("startActivity", intentObject);
