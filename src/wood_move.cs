@@ -12,7 +12,7 @@ public class wood_move : MonoBehaviour
     {
         this_wood_move = this.GetComponent<wood_move>();
         this_wood_move.enabled = false;
-        ran = Random.Range(1, 4);
+        ran = Random.Range(1, 5);
         if (ran == 1)
         {
             ran_final = -4;
