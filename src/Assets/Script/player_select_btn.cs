@@ -153,11 +153,11 @@ public class player_select_btn : MonoBehaviour {
 	
 		if(btn_name == "men" && !Game_manager.men_get){
 
-			if (Game_manager.game_coin >= 5000 && (select_scroll.drag_move_y - btn_click_chk) < 5 && (select_scroll.drag_move_y - btn_click_chk) > -5){
+			if (Game_manager.game_coin >= 5000 && click_chk){
 				GameObject.Find("get_zookeeper_pop").transform.position = new Vector3(-2f,Camera.main.transform.position.y - 2.2f,GameObject.Find("get_zookeeper_pop").transform.position.z);			
 				Game_manager.audio_manager__AudioSource.PlayOneShot(Game_manager.audio_manager_audio_manager.btn_click_sound);
 			}
-			if(Game_manager.game_coin < 5000 && (select_scroll.drag_move_y - btn_click_chk) < 5 && (select_scroll.drag_move_y - btn_click_chk) > -5){
+			if(Game_manager.game_coin < 5000 && click_chk){
 			GameObject.Find("get_no_coin").transform.position = new Vector3(-2f,Camera.main.transform.position.y - 2.2f,GameObject.Find("get_no_coin").transform.position.z);
 			Game_manager.audio_manager__AudioSource.PlayOneShot(Game_manager.audio_manager_audio_manager.btn_click_sound);
 			}
@@ -173,7 +173,7 @@ public class player_select_btn : MonoBehaviour {
 		
 		select_scroll.scroll_mouse_down = false;
 
-		if(chk_get && (select_scroll.drag_move_y - btn_click_chk) < 5 && (select_scroll.drag_move_y - btn_click_chk) > -5){		
+		if(chk_get && click_chk){		
 			if(btn_name != "random"){
 				Game_manager.player_select_name = btn_name;
 				Game_manager.player_random_chk = false;
